@@ -75,8 +75,7 @@ public class Tako : MonoBehaviour
     {
         state = "empty";
         grab = false;
-        // Here the timer starts running while the spot is still empty, unlike after a collect.
-        startGrill = true;
+        startGrill = false;
         time1 = 0;
         seconds = 0;
         GetComponent<Renderer>().sharedMaterial=material;

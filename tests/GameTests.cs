@@ -18,7 +18,8 @@ public class GameTests
     [InlineData("tap 0\nwait 11\ntap 0", "Scores: 1 | Bin: 0 | - | - | - | -")]
     [InlineData("tap 0\nwait 14\ntap 0\ntap 0", "Scores: 0 | Bin: 1 | raw | - | - | -")]
     [InlineData("tap 0\ntap 0", "Scores: 0 | Bin: 0 | - | - | - | -")]
-    public void TappedSpotIsCollectedByState(string commands, string screen)
+    [InlineData("wait 14\ntap 0", "Scores: 0 | Bin: 0 | raw | - | - | -")]
+    public void TapPlacesOrCollectsByState(string commands, string screen)
     {
         Assert.EndsWith(screen + "\n", Run(new StringReader(commands)));
     }
