@@ -16,7 +16,7 @@ public class SceneController : MonoBehaviour
     int bins;
     int scores;
     TrackableBehaviour mTrackableBehaviour;
-    float timer1 = 60f;
+    float timeLeft = 60f;
     // Start is called before the first frame update
     void Start()
     {
@@ -26,27 +26,27 @@ public class SceneController : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        timer1 -= Time.deltaTime;
-        // timer1 counts down from 60. Ceiling of the remainder gives whole seconds left, so 59.2
-        // shows 60. It reaches 0 only once timer1 is in (-1, 0].
-        int minutes = Mathf.CeilToInt(timer1 % 60);
+        timeLeft -= Time.deltaTime;
+        // timeLeft counts down from 60. Ceiling of the remainder gives whole seconds left, so 59.2
+        // shows 60. It reaches 0 only once timeLeft is in (-1, 0].
+        int secondsLeft = Mathf.CeilToInt(timeLeft % 60);
 
         float timer = Time.realtimeSinceStartup % 60;
         int seconds = Mathf.CeilToInt(timer);
-        timeLabel.text = "Time: " + minutes;
+        timeLabel.text = "Time: " + secondsLeft;
 
         // The totals are rebuilt each frame from every Tako's running counts, which is why they
         // are zeroed again while time remains.
-        foreach(Tako ts in takoes){
-            scores += ts.getScore();
-            bins += ts.getBin();
+        foreach(Tako tako in takoes){
+            scores += tako.getScore();
+            bins += tako.getBin();
         }
 
         score.text = "Scores: " + scores;
         bin.text = "Bin: "+bins;
 
 
-        if(minutes == 0){
+        if(secondsLeft == 0){
             // Scores reads this key on the results screen.
             PlayerPrefs.SetInt("Player Score", scores);
             SceneManager.LoadScene("GameOverScene");

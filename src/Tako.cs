@@ -12,7 +12,7 @@ public class Tako : MonoBehaviour
     /// Holds "empty", "raw", "ok" or "fire".
     /// </summary>
     private string state = "empty";
-    private float time1 = 0;
+    private float cookTime = 0;
     private bool startGrill;
     private int seconds;
     private int box;
@@ -56,7 +56,7 @@ public class Tako : MonoBehaviour
             state = "empty";
             grab = false;
             startGrill = false;
-            time1 = 0;
+            cookTime = 0;
             seconds = 0;
 
             GetComponent<Renderer>().sharedMaterial = material;
@@ -76,7 +76,7 @@ public class Tako : MonoBehaviour
         state = "empty";
         grab = false;
         startGrill = false;
-        time1 = 0;
+        cookTime = 0;
         seconds = 0;
         GetComponent<Renderer>().sharedMaterial=material;
         GetComponent<MeshRenderer>().enabled = false;
@@ -88,11 +88,11 @@ public class Tako : MonoBehaviour
         if(grab == false){
             if(startGrill){
 
-                time1 += Time.deltaTime;
-                // seconds is the ceiling of elapsed time. An 11 or 12 (time1 in (10, 12]) means
-                // "ok", and 14 or more (time1 > 13) means "fire". At exactly 13 the previous state
+                cookTime += Time.deltaTime;
+                // seconds is the ceiling of elapsed time. An 11 or 12 (cookTime in (10, 12]) means
+                // "ok", and 14 or more (cookTime > 13) means "fire". At exactly 13 the previous state
                 // and material stay.
-                seconds = Mathf.CeilToInt(time1 % 60);
+                seconds = Mathf.CeilToInt(cookTime % 60);
             }
 
             if(seconds > 10 && seconds < 13){
